@@ -1,0 +1,13 @@
+using Xamarin.Forms;
+
+namespace WelraTor.AlsaNor.Shared 
+{
+	public class JerseysListViewModel : BaseViewModel
+	{
+
+		public JerseysListViewModel()
+		{
+
+		}
+	}
+}

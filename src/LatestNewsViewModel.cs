@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+
+namespace WelraTor.AlsaNor.Shared 
+{
+	public class LatestNewsViewModel : BaseViewModel
+	{
+		public LatestNewsViewModel()
+		{
+		}
+	}
+}
