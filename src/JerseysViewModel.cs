@@ -3,7 +3,6 @@ using System.Net;
 using System.Xml.Linq;
 using System.Collections.ObjectModel;
 using System.Text;
-using Plugin.Connectivity;
 
 namespace WelraTor.AlsaNor.Shared 
 {

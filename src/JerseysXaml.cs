@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using WelraTor.AlsaNor.Shared.ViewModels;
 using ImageCircle.Forms.Plugin;
 
 namespace WelraTor.AlsaNor.Shared

@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using WelraTor.AlsaNor.Shared.MvvmBase;
 namespace WelraTor.AlsaNor.Shared
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 
 using Xamarin.Forms;
-using WelraTor.AlsaNor.Shared.Interfaces;
 using WelraTor.AlsaNor.Shared.Model;
 using System.ComponentModel;
 using System.Net.Http;

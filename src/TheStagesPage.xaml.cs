@@ -2,6 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace WelraTor.AlsaNor.Shared
 {
@@ -24,6 +25,15 @@ namespace WelraTor.AlsaNor.Shared
 
         [GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "0.0.0.0")]
         private Image photoImage;
+
+        private void InitializeComponent()
+        {
+            this.LoadFromXaml(typeof(TheStagesPage));
+            btnRefresh = this.FindByName<ToolbarItem>("btnRefresh");
+            scrollView = this.FindByName<ScrollView>("scrollView");
+            root = this.FindByName<Grid>("root");
+            photoImage = this.FindByName<Image>("photoImage");
+        }
 
         private void OnStage1Tapped(object sender, EventArgs args)
         {

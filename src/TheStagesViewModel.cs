@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using WelraTor.AlsaNor.Shared.Interfaces;
 using WelraTor.AlsaNor.Shared.Model;
 using System.Text;
 

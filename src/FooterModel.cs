@@ -1,0 +1,7 @@
+namespace WelraTor.AlsaNor.Shared 
+{
+	public class FooterModel
+	{
+		public string Description { get; set; }
+	}
+}
