@@ -3,6 +3,8 @@ using System.Net;
 using System.Xml.Linq;
 using System.Collections.ObjectModel;
 using System.Text;
+using System.Threading.Tasks;
+using System.Xml;
 
 namespace WelraTor.AlsaNor.Shared 
 {
@@ -17,40 +19,64 @@ namespace WelraTor.AlsaNor.Shared
 		/// </summary>
 		internal String Type {get; set;}
 
-		public ObservableCollection<RankingsViewModel> Rankings {get;set;}
+		ObservableCollection<RankingsViewModel> _rankings;
+		public ObservableCollection<RankingsViewModel> Rankings {
+			get {
+				return _rankings;
+			}
+			set {
+				SetPropertyChanged (ref _rankings, value);
+			}
+		}
 		public JerseysViewModel ()
 		{
 			
 		}
 
-		internal void GetData()
+		/// <summary>
+		/// Busy until the download ends; Rankings is set when the data arrives, and a failed
+		/// download or a feed that is not XML leaves it as it was.
+		/// </summary>
+		internal async void GetData()
 		{
-			switch( Type )
+			IsBusy = true;
+			try
 			{
-				// Yellow and White show times, Mountain and Green show points.
-				case "Yellow" :
-					GetTimeJerseys("http://cyclingdata.example/data/Cycling/AlsaNorYellow.xml");
-					break;
-				case "Mountain" :
-					GetPointJerseys("http://cyclingdata.example/data/Cycling/AlsaNorMountain.xml");
-					break;
-				case "Green" :
-					GetPointJerseys("http://cyclingdata.example/data/Cycling/AlsaNorGreen.xml");
-					break;
-				case "White" :
-					GetTimeJerseys("http://cyclingdata.example/data/Cycling/AlsaNorWhite.xml");
-					break;
+				switch( Type )
+				{
+					// Yellow and White show times, Mountain and Green show points.
+					case "Yellow" :
+						await GetTimeJerseys("http://cyclingdata.example/data/Cycling/AlsaNorYellow.xml");
+						break;
+					case "Mountain" :
+						await GetPointJerseys("http://cyclingdata.example/data/Cycling/AlsaNorMountain.xml");
+						break;
+					case "Green" :
+						await GetPointJerseys("http://cyclingdata.example/data/Cycling/AlsaNorGreen.xml");
+						break;
+					case "White" :
+						await GetTimeJerseys("http://cyclingdata.example/data/Cycling/AlsaNorWhite.xml");
+						break;
+				}
+			}
+			catch (Exception e) when (e is WebException || e is XmlException) {
+			}
+			finally
+			{
+				IsBusy = false;
 			}
 		}
 
-		void GetTimeJerseys(string url)
+		async Task GetTimeJerseys(string url)
 		{
 
 			// A fresh GUID in the query makes every URL unique, so a cache cannot return an
 			// earlier response.
-			byte[] data = new WebClient().DownloadData(new Uri(url + "?RAND=" + Guid.NewGuid().ToString()));
+			byte[] data;
+			using (var client = new WebClient())
+				data = await client.DownloadDataTaskAsync(new Uri(url + "?RAND=" + Guid.NewGuid().ToString()));
 			string someXml = Encoding.UTF8.GetString(data);
-			// Download or parse errors are not caught here and reach the caller.
+			// Download or parse errors are not caught here and reach GetData.
 			var xmlStandings = XElement.Parse(Encoding.UTF8.GetString(data));
 
 			Rankings = new ObservableCollection<RankingsViewModel>();
@@ -87,10 +113,12 @@ namespace WelraTor.AlsaNor.Shared
 			}
 		}
 
-		void GetPointJerseys(string url)
+		async Task GetPointJerseys(string url)
 		{
 
-			byte[] data = new WebClient().DownloadData(new Uri(url + "?RAND=" + Guid.NewGuid().ToString()));
+			byte[] data;
+			using (var client = new WebClient())
+				data = await client.DownloadDataTaskAsync(new Uri(url + "?RAND=" + Guid.NewGuid().ToString()));
 			string someXml = Encoding.UTF8.GetString(data);
 			var xmlStandings = XElement.Parse(Encoding.UTF8.GetString(data));
 

@@ -3,6 +3,7 @@ using System.Xml.Linq;
 using System.Net;
 using System.Collections.ObjectModel;
 using System.Text;
+using System.Xml;
 
 
 
@@ -14,8 +15,8 @@ namespace WelraTor.AlsaNor.Shared
 		public FooterModel FooterModel {get {return _footerModel;}}
 
 		/// <summary>
-		/// Runs the download synchronously, so building this view model waits for the stage data or
-		/// throws.
+		/// Starts the download; Rankings is set when the stage data arrives, and stays null if the
+		/// download fails or the feed is not XML.
 		/// </summary>
 		public LastStageViewModel()
 		{
@@ -23,15 +24,37 @@ namespace WelraTor.AlsaNor.Shared
 
 		}
 
-		public ObservableCollection<RankingsViewModel> Rankings {get;set;}
+		ObservableCollection<RankingsViewModel> _rankings;
+		public ObservableCollection<RankingsViewModel> Rankings {
+			get {
+				return _rankings;
+			}
+			set {
+				SetPropertyChanged (ref _rankings, value);
+			}
+		}
 
-		void GetTimeJerseys(string url)
+		async void GetTimeJerseys(string url)
 		{
 
 			// The GUID query keeps each request URL unique.
-			byte[] data = new WebClient().DownloadData(new Uri(url + "?RAND=" + Guid.NewGuid().ToString()));
-			string someXml = Encoding.UTF8.GetString(data);
-			var xmlStandings = XElement.Parse(Encoding.UTF8.GetString(data));
+			byte[] data;
+			XElement xmlStandings;
+			IsBusy = true;
+			try
+			{
+				using (var client = new WebClient())
+					data = await client.DownloadDataTaskAsync(new Uri(url + "?RAND=" + Guid.NewGuid().ToString()));
+				string someXml = Encoding.UTF8.GetString(data);
+				xmlStandings = XElement.Parse(Encoding.UTF8.GetString(data));
+			}
+			catch (Exception e) when (e is WebException || e is XmlException) {
+				return;
+			}
+			finally
+			{
+				IsBusy = false;
+			}
 
 			Rankings = new ObservableCollection<RankingsViewModel>();
 

@@ -1,9 +1,9 @@
 // Stand-in for the phone: no Android, iOS or Xamarin.Forms platform runs here. It starts the app's
 // own App on the stand-in platform, tells what a page shows and sends taps to it.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Threading;
 using WelraTor.AlsaNor.Shared;
@@ -62,7 +62,8 @@ namespace Host
 
         /// <summary>
         /// Clicks the Button whose text is target, else taps the view with a TapGestureRecognizer
-        /// whose Label text starts with target. False where nothing matches.
+        /// whose Label text starts with target, then runs what the app hands to the main thread
+        /// until no list is refreshing. False where nothing matches.
         /// </summary>
         public static bool Tap(Page page, string target)
         {
@@ -72,7 +73,7 @@ namespace Host
             try
             {
                 var sent = Send(page, target);
-                mainThread.Failure?.Throw();
+                mainThread.RunUntil(() => !Tree(Application.Current.MainPage).OfType<ListView>().Any(l => l.IsRefreshing));
                 return sent;
             }
             finally
@@ -103,23 +104,21 @@ namespace Host
         }
 
         /// <summary>
-        /// Runs at once what the app hands to the main thread, so that an exception in a tap's
-        /// async handler comes out of the tap, as it would end the app on a phone.
+        /// Queues what the app hands to the main thread and runs it on the tapping thread, so that
+        /// an exception in a tap's async handler comes out of the tap, as it would end the app on a
+        /// phone.
         /// </summary>
         class MainThread : SynchronizationContext
         {
-            public ExceptionDispatchInfo Failure;
+            readonly BlockingCollection<(SendOrPostCallback, object)> _queue = new BlockingCollection<(SendOrPostCallback, object)>();
 
-            public override void Post(SendOrPostCallback callback, object state)
+            public override void Post(SendOrPostCallback callback, object state) => _queue.Add((callback, state));
+
+            public void RunUntil(Func<bool> settled)
             {
-                try
-                {
-                    callback(state);
-                }
-                catch (Exception e)
-                {
-                    Failure = ExceptionDispatchInfo.Capture(e);
-                }
+                while (_queue.Count > 0 || !settled())
+                    if (_queue.TryTake(out var work, 100))
+                        work.Item1(work.Item2);
             }
         }
 

@@ -53,6 +53,8 @@ namespace AlsaNor.Tests
 
         public void Serve(string name, string xml) => File.WriteAllText(Feed(name), xml);
 
+        public void Withdraw(string name) => File.Delete(Feed(name));
+
         public void Dispose()
         {
             _server.Kill();

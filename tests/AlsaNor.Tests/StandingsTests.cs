@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Xml.Linq;
 using WelraTor.AlsaNor.Shared;
 using Xunit;
@@ -35,6 +37,8 @@ namespace AlsaNor.Tests
             }
         }
 
+        static LastStageViewModel LastStage() => Assert.IsType<LastStagePage>(Screens.Open("Last Stage")).ViewModel;
+
         [Fact]
         public void LastStageListsTheFirstFifteenInRankOrder()
         {
@@ -67,7 +71,7 @@ namespace AlsaNor.Tests
                 + "<Result POS=\"3\" Team=\"team_c\" Rider=\"Carl\" Time=\"4:01:00\" />"
                 + "<Result POS=\"1\" Team=\"team_a\" Rider=\"Abel\" Time=\"4:00:00\" /></Standings>");
 
-            var rankings = new LastStageViewModel().Rankings;
+            var rankings = LastStage().Rankings;
 
             Assert.Equal(15, rankings.Count);
             Assert.Equal("Abel ", rankings[0].RankingModel.Name);
@@ -86,7 +90,7 @@ namespace AlsaNor.Tests
                 + "<Result Team=\"team_x\" Rider=\"Xavier\" Time=\"4:00:40\" />"
                 + "<Result POS=\"3\" Team=\"team_c\" Rider=\"Carl\" Time=\"4:01:00\" /></Standings>");
 
-            var rankings = new LastStageViewModel().Rankings;
+            var rankings = LastStage().Rankings;
 
             Assert.Equal(new[] { "Abel ", "Bert " }, rankings.Select(r => r.RankingModel.Name));
         }
@@ -97,6 +101,43 @@ namespace AlsaNor.Tests
             Screens.Open();
 
             Assert.Null(new JerseysPage("Polka Dot").ViewModel.Rankings);
+        }
+
+        [Fact]
+        public void APageOpensWhileItsFeedLoadsAndStaysOpenAndEmptyWhereTheFeedCannotBeHad()
+        {
+            Screens.Open();
+            var silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            var proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://" + silent.LocalEndpoint);
+            try
+            {
+                var loadingStage = new LastStagePage().ViewModel;
+                var loadingYellow = new JerseysPage("Yellow").ViewModel;
+
+                Assert.True(loadingStage.IsBusy && loadingYellow.IsBusy);
+                Assert.Null(loadingStage.Rankings);
+                Assert.Null(loadingYellow.Rankings);
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+                silent.Stop();
+            }
+
+            _data.Withdraw("AlsaNorStage.xml");
+            _data.Withdraw("AlsaNorWhite.xml");
+            _data.Serve("AlsaNorMountain.xml", "<html><body>Service unavailable</html>");
+
+            var lastStage = LastStage();
+            var white = Assert.IsType<JerseysPage>(Screens.Open("Jerseys", "White Jersey")).ViewModel;
+            var mountain = Assert.IsType<JerseysPage>(Screens.Open("Jerseys", "Mountain Jersey")).ViewModel;
+
+            Assert.False(lastStage.IsBusy || white.IsBusy || mountain.IsBusy);
+            Assert.Null(lastStage.Rankings);
+            Assert.Null(white.Rankings);
+            Assert.Null(mountain.Rankings);
         }
     }
 }
