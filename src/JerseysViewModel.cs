@@ -75,7 +75,6 @@ namespace WelraTor.AlsaNor.Shared
 			byte[] data;
 			using (var client = new WebClient())
 				data = await client.DownloadDataTaskAsync(new Uri(url + "?RAND=" + Guid.NewGuid().ToString()));
-			string someXml = Encoding.UTF8.GetString(data);
 			// Download or parse errors are not caught here and reach GetData.
 			var xmlStandings = XElement.Parse(Encoding.UTF8.GetString(data));
 
@@ -119,7 +118,6 @@ namespace WelraTor.AlsaNor.Shared
 			byte[] data;
 			using (var client = new WebClient())
 				data = await client.DownloadDataTaskAsync(new Uri(url + "?RAND=" + Guid.NewGuid().ToString()));
-			string someXml = Encoding.UTF8.GetString(data);
 			var xmlStandings = XElement.Parse(Encoding.UTF8.GetString(data));
 
 			Rankings = new ObservableCollection<RankingsViewModel>();
@@ -160,8 +158,7 @@ namespace WelraTor.AlsaNor.Shared
 			foreach(var item in xmlStandings.Elements())
 			{
 				// A child without a POS attribute throws here, which stops the caller's loop.
-				string sRes = item.Attribute("POS").ToString();
-				if (item.Attribute("POS").Value == pos.ToString ()) {
+				if (item.Attribute("POS").Value == pos) {
 					team = item.Attribute ("Team").Value;
 					name = item.Attribute ("Rider").Value + " ";
 					time = item.Attribute ("Time").Value + " ";
@@ -177,8 +174,7 @@ namespace WelraTor.AlsaNor.Shared
 		{
 			foreach(var item in xmlStandings.Elements())
 			{
-				string sRes = item.Attribute("POS").ToString();
-				if (item.Attribute("POS").Value == pos.ToString ()) {
+				if (item.Attribute("POS").Value == pos) {
 					team = item.Attribute ("Team").Value;
 					name = item.Attribute ("Rider").Value + " ";
 					points = item.Attribute ("Points").Value + " ";

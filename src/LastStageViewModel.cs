@@ -45,7 +45,6 @@ namespace WelraTor.AlsaNor.Shared
 			{
 				using (var client = new WebClient())
 					data = await client.DownloadDataTaskAsync(new Uri(url + "?RAND=" + Guid.NewGuid().ToString()));
-				string someXml = Encoding.UTF8.GetString(data);
 				xmlStandings = XElement.Parse(Encoding.UTF8.GetString(data));
 			}
 			catch (Exception e) when (e is WebException || e is XmlException) {
@@ -92,8 +91,7 @@ namespace WelraTor.AlsaNor.Shared
 			foreach(var item in xmlStandings.Elements())
 			{
 				// A child without POS throws here and ends the list.
-				string sRes = item.Attribute("POS").ToString();
-				if (item.Attribute("POS").Value == pos.ToString ()) {
+				if (item.Attribute("POS").Value == pos) {
 					team = item.Attribute ("Team").Value;
 					name = item.Attribute ("Rider").Value + " ";
 					time = item.Attribute ("Time").Value + " ";
