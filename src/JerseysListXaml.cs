@@ -6,7 +6,7 @@ namespace WelraTor.AlsaNor.Shared
     public class JerseysListXaml : BaseContentPage<JerseyListViewModel>
     {
         /// <summary>
-        /// 初期化して新しいインスタンスを定義します。
+        /// Initializes a new instance.
         /// </summary>
         public JerseysListXaml()
         {
